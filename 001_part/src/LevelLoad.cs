@@ -1,0 +1,36 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Heyzap;
+
+public class LevelLoad : MonoBehaviour
+{
+    // Use this for initialization
+    void Start()
+    {
+        HZBannerAd.Hide();
+        HZIncentivizedAd.Fetch();
+    }
+
+    public void LoadLevel(int a)
+    {
+        // Loads by build index, so the build scene order sets which level each number opens.
+        Application.LoadLevel(a);
+
+      
+    }    
+    public void levlselctn()
+    {
+        SceneManager.LoadScene("level_selection_spider");
+    }
+    public void rewardedVdeo()
+    {
+        // Points are added right after Show is called, whether or not the video is watched to the
+        // end. Nothing happens if no ad is ready.
+        if (HZIncentivizedAd.IsAvailable())
+        {
+            HZIncentivizedAd.Show();
+            int x = PlayerPrefs.GetInt("Highscore") + 30;
+            PlayerPrefs.SetInt("Highscore", x);
+        }
+    }
+}

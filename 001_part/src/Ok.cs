@@ -1,0 +1,16 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+public class Ok : MonoBehaviour
+{
+    public GameObject Panel;
+
+    /// <summary>
+    /// Hides the assigned panel.
+    /// </summary>
+    public void Off()
+    {
+        Panel.SetActive(false);
+    }
+}
