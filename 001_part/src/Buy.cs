@@ -39,9 +39,10 @@ public class Buy : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
     {
-        // The label is refreshed from saved prefs every frame, so points added elsewhere, such as
-        // a rewarded ad, show up here.
-        scoretext.text = PlayerPrefs.GetInt("Highscore").ToString();
+        // The points are refreshed from saved prefs every frame, so points added elsewhere, such as
+        // a rewarded ad, show up here and can be spent.
+        score = PlayerPrefs.GetInt("Highscore");
+        scoretext.text = score.ToString();
 
         // Only the first active truck in this order is handled; if none of the three is active, no
         // buttons are changed.
@@ -152,8 +153,7 @@ public class Buy : MonoBehaviour
 
 
     /// <summary>
-    /// Spends 1000 points. The check uses the score cached at Start or after the last purchase, not
-    /// the live prefs value.
+    /// Spends 1000 points. The check uses the points that Update last read from "Highscore" and shows.
     /// </summary>
     public void Buy1()
     {
