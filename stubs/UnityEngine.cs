@@ -32,7 +32,7 @@ namespace UnityEngine
 
         public T AddComponent<T>() where T : Component, new()
         {
-            T component = new T { name = name, gameObject = this };
+            T component = new T { gameObject = this };
             components.Add(component);
             return component;
         }

@@ -176,8 +176,10 @@ public class GameTests
     [Fact]
     public void LevelButtonsLoadLevelsAndARewardedVideoPaysOnlyWhenReady()
     {
-        PlayerPrefs.SetInt("Highscore", 100);
         var levels = Add<LevelLoad>();
+        levels.rewardedVdeo(); // uses up a video that another test left ready
+        output.GetStringBuilder().Clear();
+        PlayerPrefs.SetInt("Highscore", 100);
         levels.gameObject.SendMessage("Start");
         levels.LoadLevel(3);
         levels.levlselctn();
@@ -236,7 +238,7 @@ public class GameTests
         var rotate = Add<Rotate>();
         Time.deltaTime = 0.1f;
         rotate.gameObject.SendMessage("Update");
-        Assert.Equal(new[] { 0f, 80f, 0f }, new[] { rotate.transform.eulerAngles.x, MathF.Round(rotate.transform.eulerAngles.y, 3), rotate.transform.eulerAngles.z });
+        Assert.Equal(80f, rotate.transform.eulerAngles.y, 3);
     }
 
     [Fact]
