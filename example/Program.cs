@@ -117,6 +117,6 @@ static class Program
         Add<BackScrpt>("Back").backBtn();
 
         // Scene "MainMenu" again: Yes in the exit dialog quits.
-        Wire(Add<MainMenuManager>("MainMenu")).YesExit();
+        Add<MainMenuManager>("MainMenu").YesExit();
     }
 }
