@@ -26,19 +26,27 @@ namespace Heyzap
         public static void Show() => Console.WriteLine("Heyzap interstitial shown");
     }
 
-    /// <summary>Fetch makes one rewarded video ready, and Show uses it up.</summary>
+    /// <summary>
+    /// Fetch makes one rewarded video ready; Show uses it up and tells the listener it was watched to the end.
+    /// </summary>
     public static class HZIncentivizedAd
     {
+        public delegate void AdDisplayListener(string adState, string adTag);
+
         static bool ready;
+        static AdDisplayListener listener;
 
         public static void Fetch() => ready = true;
 
         public static bool IsAvailable() => ready;
 
+        public static void SetDisplayListener(AdDisplayListener displayListener) => listener = displayListener;
+
         public static void Show()
         {
             ready = false;
             Console.WriteLine("Heyzap rewarded video shown");
+            listener?.Invoke("incentivized_result_complete", "default");
         }
     }
 

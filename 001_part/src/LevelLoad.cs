@@ -24,13 +24,18 @@ public class LevelLoad : MonoBehaviour
     }
     public void rewardedVdeo()
     {
-        // Points are added right after Show is called, whether or not the video is watched to the
-        // end. Nothing happens if no ad is ready.
+        // Points are added only once the video is watched to the end. Nothing happens if no ad is ready.
         if (HZIncentivizedAd.IsAvailable())
         {
+            HZIncentivizedAd.SetDisplayListener(delegate (string adState, string adTag)
+            {
+                if (adState == "incentivized_result_complete")
+                {
+                    int x = PlayerPrefs.GetInt("Highscore") + 30;
+                    PlayerPrefs.SetInt("Highscore", x);
+                }
+            });
             HZIncentivizedAd.Show();
-            int x = PlayerPrefs.GetInt("Highscore") + 30;
-            PlayerPrefs.SetInt("Highscore", x);
         }
     }
 }
