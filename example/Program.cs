@@ -41,7 +41,7 @@ static class Program
         CF2Input.SetKey(KeyCode.Escape, true);
         menu.gameObject.SendMessage("Update");
         CF2Input.SetKey(KeyCode.Escape, false);
-        Show("Escape held", menu.ExitMenu);
+        Show("Escape pressed", menu.ExitMenu);
         menu.NoExit();
         Show("No pressed", menu.ExitMenu);
         menu.MoreGames();

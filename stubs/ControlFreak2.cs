@@ -1,4 +1,4 @@
-// Stand-in for the ControlFreak2 input asset: CF2Input answers for the keys that the host holds. The
+// Stand-in for the ControlFreak2 input asset: CF2Input answers for the keys that the host presses. The
 // empty namespaces are there for the scripts' using lines.
 using System.Collections.Generic;
 using UnityEngine;
@@ -7,14 +7,15 @@ namespace ControlFreak2
 {
     public static class CF2Input
     {
-        static readonly HashSet<KeyCode> held = new HashSet<KeyCode>();
+        static readonly HashSet<KeyCode> pressed = new HashSet<KeyCode>();
 
-        public static bool GetKey(KeyCode key) => held.Contains(key);
+        /// <summary>True once for each press: on the first read after the host presses the key.</summary>
+        public static bool GetKeyDown(KeyCode key) => pressed.Remove(key);
 
-        /// <summary>For the host: holds the key down, or releases it.</summary>
+        /// <summary>For the host: presses the key, or releases it.</summary>
         public static void SetKey(KeyCode key, bool down)
         {
-            if (down) held.Add(key); else held.Remove(key);
+            if (down) pressed.Add(key); else pressed.Remove(key);
         }
     }
 }

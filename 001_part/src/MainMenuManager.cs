@@ -38,9 +38,8 @@ public class MainMenuManager : MonoBehaviour
            panelof.SetActive(false);
         }
        
-        // Fires on every frame the key is held, so the interstitial may be requested more than
-        // once.
-        if (ControlFreak2.CF2Input.GetKey(KeyCode.Escape))
+        // Fires once per press, so the interstitial is requested once.
+        if (ControlFreak2.CF2Input.GetKeyDown(KeyCode.Escape))
         {
             ExitMenu.SetActive(true);
             Chartboost.showInterstitial(CBLocation.Default);
