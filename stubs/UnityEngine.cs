@@ -13,6 +13,8 @@ namespace UnityEngine
         public string name;
 
         public static void DontDestroyOnLoad(Object target) => Console.WriteLine("DontDestroyOnLoad " + target.name);
+
+        public static void Destroy(Object obj) => Console.WriteLine("Destroy " + obj.name);
     }
 
     public class GameObject : Object

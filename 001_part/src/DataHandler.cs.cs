@@ -4,10 +4,14 @@ public class DataHandler : MonoBehaviour
 {
 
     public static int carSel;
+    static DataHandler instance;
 
     private void Awake()
     {
-        // Survives scene loads so the choice can be read in the level scene.
+        // Survives scene loads so the choice can be read in the level scene; the copy kept from an
+        // earlier visit is released, so only one stays.
+        if (instance != null) Destroy(instance.gameObject);
+        instance = this;
         DontDestroyOnLoad(gameObject);
     }
     void Start ()
