@@ -2,14 +2,12 @@ using UnityEngine;
 
 [System.Serializable]
 public class DataImplementor : MonoBehaviour {
-	public DataImplementor () {}
-	
 	/// <summary>
 	/// Unity calls these by name; the empty bodies leave the component inert.
 	/// </summary>
-	public new void Start () {}
+	public void Start () {}
 	
-	public new void Update () {}
+	public void Update () {}
 	
-	public new void Main () {}
+	public void Main () {}
 }

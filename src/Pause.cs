@@ -6,7 +6,6 @@ public class Pause : MonoBehaviour
     public GameObject pausemenu;
     public GameObject controlsoff;
     private float deltaTime = 0.0f;
-    public Pause() { }
 
     public static string OutputMessage
     {

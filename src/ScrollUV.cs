@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public partial class ScrollUV : MonoBehaviour {
+public class ScrollUV : MonoBehaviour {
 	public float scrollSpeed_X;
 	public float scrollSpeed_Y;
 	
@@ -10,12 +10,12 @@ public partial class ScrollUV : MonoBehaviour {
 		scrollSpeed_Y = 0.5f;
 	}
 	
-	public new void Update () {
+	public void Update () {
 		// Offset follows total elapsed time: after 4 s at 0.5, it is 2.
 		float offset_X = Time.time * scrollSpeed_X;
 		float offset_Y = Time.time * scrollSpeed_Y;
 		GetComponent<Renderer>().material.mainTextureOffset = new Vector2(offset_X, offset_Y);
 	}
 	
-	public new void Main () {}
+	public void Main () {}
 }
