@@ -1,9 +1,5 @@
-using ControlFreak2;
-using ControlFreak2.Demos;
-using ControlFreak2.NetworkDemo;
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using UnityEngine.UI;
 
 /// <summary>
 /// Button handler that returns to the main menu scene by name.

@@ -1,5 +1,4 @@
-// Stand-in for the ControlFreak2 input asset: CF2Input answers for the keys that the host presses. The
-// empty namespaces are there for the scripts' using lines.
+// Stand-in for the ControlFreak2 input asset: CF2Input answers for the keys that the host presses.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -19,7 +18,3 @@ namespace ControlFreak2
         }
     }
 }
-
-namespace ControlFreak2.Demos { }
-
-namespace ControlFreak2.NetworkDemo { }

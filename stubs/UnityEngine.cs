@@ -1,7 +1,7 @@
-// Stand-in for the Unity engine (UnityEngine, UnityEngine.UI, UnityEngine.SceneManagement and
-// UnityEngine.EventSystems), with only the members that the game's scripts and their host call. It
-// renders, simulates and loads nothing: the host builds the objects, sets the time and sends the
-// messages, and each effect that leaves nothing to read back writes one line to standard output.
+// Stand-in for the Unity engine (UnityEngine, UnityEngine.UI and UnityEngine.SceneManagement), with only
+// the members that the game's scripts and their host call. It renders, simulates and loads nothing: the
+// host builds the objects, sets the time and sends the messages, and each effect that leaves nothing to
+// read back writes one line to standard output.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -157,5 +157,3 @@ namespace UnityEngine.UI
         public string text;
     }
 }
-
-namespace UnityEngine.EventSystems { }
