@@ -11,10 +11,10 @@ public class LevelLoad : MonoBehaviour
         HZIncentivizedAd.Fetch();
     }
 
-    public void LoadLevel(int a)
+    public void LoadLevel(int level)
     {
         // Loads by build index, so the build scene order sets which level each number opens.
-        Application.LoadLevel(a);
+        Application.LoadLevel(level);
 
       
     }    
@@ -31,8 +31,7 @@ public class LevelLoad : MonoBehaviour
             {
                 if (adState == "incentivized_result_complete")
                 {
-                    int x = PlayerPrefs.GetInt("Highscore") + 30;
-                    PlayerPrefs.SetInt("Highscore", x);
+                    PlayerPrefs.SetInt("Highscore", PlayerPrefs.GetInt("Highscore") + 30);
                 }
             });
             HZIncentivizedAd.Show();

@@ -5,7 +5,7 @@ using ChartboostSDK;
 
 public class MainMenuManager : MonoBehaviour
 {
-    int dd;
+    int offPanel;
     public GameObject ExitMenu;
     public GameObject panelof;
     private bool isGdprConsentGiven;
@@ -22,10 +22,10 @@ public class MainMenuManager : MonoBehaviour
         HZBannerAd.ShowWithOptions(Options);
         // Restores normal speed, since pausing sets the time scale to 0.
         Time.timeScale = 1;
-        dd = PlayerPrefs.GetInt("OffPanel");
+        offPanel = PlayerPrefs.GetInt("OffPanel");
         // Writes back the same value, which sets the key to 0 if it was missing.
-        PlayerPrefs.SetInt("OffPanel", dd);
-        Debug.Log(dd);
+        PlayerPrefs.SetInt("OffPanel", offPanel);
+        Debug.Log(offPanel);
         Application.targetFrameRate = 60;
 	}
 	
@@ -33,7 +33,7 @@ public class MainMenuManager : MonoBehaviour
 	void Update ()
     {
         // A saved value of 1 hides the panel every frame.
-        if(dd == 1)
+        if(offPanel == 1)
         {
            panelof.SetActive(false);
         }
