@@ -7,7 +7,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// The jobs of the game's scripts, played as the host plays them. The stand-ins keep static state
+/// What the game's scripts do, played as the host plays them. The stand-ins keep static state
 /// (prefs, time, keys, standard output), so every test stays in this one class, which xunit runs in turn.
 /// </summary>
 public class GameTests
